@@ -86,7 +86,7 @@ namespace Kirigami
             strCurrentDir = System.IO.Directory.GetCurrentDirectory();
             // The path is fixed from the working directory at construction time; changing the
             // current directory later does not move the file.
-            m_strFileName = strCurrentDir + "\\Init.xml";
+            m_strFileName = System.IO.Path.Combine(strCurrentDir, "Init.xml");
             m_InitInfo = new ClsInitInfo();
         }
 

@@ -913,7 +913,7 @@ namespace Kirigami
 			m_UndoRedoFolder = m_clsParamInfo.strWorkPath;
 			// The snapshots and the files exchanged with the editor, printing and web upload all
 			// live in this folder.
-			m_UndoRedoFolder += "\\WorkDir\\";
+			m_UndoRedoFolder = System.IO.Path.Combine( m_UndoRedoFolder, "WorkDir" ) + System.IO.Path.DirectorySeparatorChar;
 
 			// フォルダが存在しなければ作成
 			if ( false == System.IO.Directory.Exists( m_UndoRedoFolder ) )

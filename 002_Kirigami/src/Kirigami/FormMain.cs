@@ -102,6 +102,9 @@ namespace Kirigami
         {
             string[] param = System.Environment.GetCommandLineArgs();
 
+            // 初期化ファイルの読み込み(閉じる時に保存するので、どちらの起動でも読む)
+            m_clsInitInfoXml.Deserialize();
+
             if (param.Length > 1)
             {
                 this.Visible = false;
@@ -211,11 +214,7 @@ namespace Kirigami
             }
             else
             {
-                // Only interactive mode reads the initialization file. The command-line path
-                // passes InitInfo to the designer without reading it.
                 m_clsParamInfo.iStartMode = 0;
-                // 初期化ファイルの読み込み
-                m_clsInitInfoXml.Deserialize();
             }
         }
  

@@ -12,5 +12,14 @@ namespace Kirigami.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18080/")]
+        public string WebUploadUrl {
+            get {
+                return ((string)(this["WebUploadUrl"]));
+            }
+        }
     }
 }
