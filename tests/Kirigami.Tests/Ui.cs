@@ -82,6 +82,8 @@ namespace Kirigami.Tests
             g.Clear(Color.White);
             Rectangle bounds = new Rectangle(0, 0, 800, 800);
             Call(form, "printDocument_PrintPage", form, new PrintPageEventArgs(g, bounds, bounds, new PageSettings()));
+            // 印刷の後始末はページのGraphicsを使うので、描画後も使えること
+            Assert.False(g.ClipBounds.IsEmpty);
             g.Dispose();
             return page;
         }

@@ -1585,8 +1585,7 @@ namespace Kirigami
 			// 印刷ページ終了
 			e.HasMorePages = false;
 
-			// デバイスコンテキストハンドルを解放
-			gfx.Dispose();
+			// ページのGraphicsは印刷側が後で使うので解放しない
 			img.Dispose();
 		}
 		#endregion

@@ -15,7 +15,7 @@ namespace Kirigami
         public void StartSplash()
         {
             this.Show();
-            this.Refresh();
+            Application.DoEvents();
         }
 
         /// <summary>
