@@ -71,7 +71,7 @@ namespace Kirigami
         public ClsParamInfoXml()
         {
             string path = Directory.GetCurrentDirectory();
-            // The path is fixed at construction, e.g. /home/user/tool gives /home/user/tool/Param.xml.
+            // The path is fixed at construction, e.g. C:\Tool gives C:\Tool\Param.xml.
             m_strFileName = Path.Combine(path, "Param.xml");
             m_ParamInfo = new ClsParamInfo();
         }
