@@ -122,13 +122,12 @@ namespace Kirigami
                 g.Clear(Color.White);
                 g.InterpolationMode = InterpolationMode.HighQualityBicubic;
 
-                float fScale;       // 1mmあたりの展開画像のピクセル
                 if (m_iFoldMode == 0)
                 {
                     // 回転モード: 頂点(10,155)mm、半径150mm、真上から時計回りに360/ArgDivision度
                     int iArg = 360 / m_iArgDivision;
                     float fHosei = m_clsInitInfo.iHoseiA;
-                    fScale = PREVIEW_SIZE / (2 * (150 + Math.Abs(fHosei)));
+                    float fScale = PREVIEW_SIZE / (2 * (150 + Math.Abs(fHosei)));   // 1mmあたりの展開画像のピクセル
                     path.AddPie((10 - 150) * fPxX, (155 - 150) * fPxY, 300 * fPxX, 300 * fPxY, -90, iArg);
 
                     for (int k = 0; k < m_iDivision; k++)
@@ -150,7 +149,7 @@ namespace Kirigami
                             m.Scale(-1, 1);
                         }
                         m.Scale(1 / fPxX, 1 / fPxY);
-                        DrawPiece(g, m, path, -10 * fPxX, -155 * fPxY);
+                        DrawPiece(g, m, path, 10 * fPxX, 155 * fPxY);
                     }
                 }
                 else
@@ -159,7 +158,7 @@ namespace Kirigami
                     int iWidth = 150 / m_iDivision;
                     float fHosei = m_clsInitInfo.iHoseiR;
                     float fSheet = m_iDivision * iWidth + (m_iDivision - 1) * fHosei;
-                    fScale = PREVIEW_SIZE / Math.Max(Math.Abs(fSheet), 150);
+                    float fScale = PREVIEW_SIZE / Math.Max(Math.Abs(fSheet), 150);
                     path.AddRectangle(new RectangleF((75 - iWidth) * fPxX, 5 * fPxY, iWidth * fPxX, 150 * fPxY));
 
                     for (int k = 0; k < m_iDivision; k++)
@@ -176,7 +175,7 @@ namespace Kirigami
                             m.Scale(-1, 1);
                         }
                         m.Scale(1 / fPxX, 1 / fPxY);
-                        DrawPiece(g, m, path, -(75 - iWidth) * fPxX, -5 * fPxY);
+                        DrawPiece(g, m, path, (75 - iWidth) * fPxX, 5 * fPxY);
                     }
                 }
             }
@@ -184,11 +183,11 @@ namespace Kirigami
         }
 
         /// <summary>
-        /// 枠の形(path)で切り抜いた作品を、枠の基準点(-fOrgX,-fOrgY)を原点に移してから変換mで描く
+        /// 枠の形(path)で切り抜いた作品を、枠の基準点(fOrgX,fOrgY)を原点に移してから変換mで描く
         /// </summary>
         private void DrawPiece(Graphics g, Matrix m, GraphicsPath path, float fOrgX, float fOrgY)
         {
-            m.Translate(fOrgX, fOrgY);
+            m.Translate(-fOrgX, -fOrgY);
             g.Transform = m;
             g.SetClip(path);
             g.DrawImage(m_imgWk, new Rectangle(0, 0, m_imgWk.Width, m_imgWk.Height));
