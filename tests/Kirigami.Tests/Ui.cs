@@ -23,11 +23,6 @@ namespace Kirigami.Tests
             return (T)Field(obj, name).GetValue(obj);
         }
 
-        public static void Set(object obj, string name, object value)
-        {
-            Field(obj, name).SetValue(obj, value);
-        }
-
         public static object Call(object obj, string name, params object[] args)
         {
             return obj.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(obj, args);
