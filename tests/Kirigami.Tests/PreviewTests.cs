@@ -12,7 +12,7 @@ namespace Kirigami.Tests
     /// </summary>
     public class PreviewTests
     {
-        const float PX = 96 / 25.4F;   // 1mmのピクセル(作品の解像度)
+        internal const float PX = 96 / 25.4F;   // 1mmのピクセル(作品の解像度)
 
         /// <summary>
         /// 白い作品の(xMm,yMm)に黒い印、(outXMm,outYMm)に枠の外の赤い印を描き、展開画像を作る
@@ -72,7 +72,7 @@ namespace Kirigami.Tests
         /// <summary>
         /// 三角: 頂点(10,155)mmから距離r、真上から時計回りにphi度の印は、k番目の扇では k*角度+phi (奇数は裏返し)
         /// </summary>
-        static PointF[] TriangleMarks(int division, float r, float phi, int hosei)
+        internal static PointF[] TriangleMarks(int division, float r, float phi, int hosei)
         {
             float arg = 360 / division;
             float scale = 600 / (2 * (150F + hosei));
@@ -105,7 +105,7 @@ namespace Kirigami.Tests
             return marks;
         }
 
-        static PointF Polar(float r, float phi)
+        internal static PointF Polar(float r, float phi)
         {
             double a = Math.PI / 180 * phi;
             return new PointF((float)(10 + r * Math.Sin(a)), (float)(155 - r * Math.Cos(a)));

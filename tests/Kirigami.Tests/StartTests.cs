@@ -13,7 +13,7 @@ namespace Kirigami.Tests
         /// <summary>
         /// Mainと同じく作ったメイン画面(テストの起動引数ではコマンドライン扱いなので、閉じるタイマーは止める)
         /// </summary>
-        static FormMain StartMain()
+        internal static FormMain StartMain()
         {
             FormMain form = new FormMain(new ClsParamInfoXml().m_ParamInfo);
             form.Show();

@@ -50,22 +50,12 @@ namespace Kirigami.Tests
             });
         }
 
-        static FormWebUpload OpenDialog(string dir, out byte[] png)
+        static FormWebUpload OpenDialog(string dir)
         {
             string file = Path.Combine(dir, "WebWork.png");
-            using (Bitmap bmp = new Bitmap(40, 40))
-            {
-                bmp.SetPixel(3, 3, Color.Red);
-                bmp.Save(file, ImageFormat.Png);
-            }
-            png = File.ReadAllBytes(file);
-            ClsInitInfo init = new ClsInitInfo();
-            init.clsWebUpload.strNickName = "はさみ";
-            init.clsWebUpload.strEMail = "kami@example.com";
-            init.clsWebUpload.strDelKey = "1234";
-            init.clsWebUpload.strComment = "雪の結晶";
+            new Bitmap(40, 40).Save(file, ImageFormat.Png);
             // FormDesignerと同じ渡し方(パスの前にスペース)
-            FormWebUpload form = new FormWebUpload { FilePath = " " + file, FoldMode = 1, Division = 4, InitInfo = init };
+            FormWebUpload form = new FormWebUpload { FilePath = " " + file, FoldMode = 1, Division = 4, InitInfo = new ClsInitInfo() };
             form.Show();
             Application.DoEvents();
             return form;
@@ -81,13 +71,24 @@ namespace Kirigami.Tests
             try
             {
                 Task<byte[]> received = Receive(listener, 200, "No.12");
-                byte[] png;
-                using (FormWebUpload form = OpenDialog(Ui.NewWorkDir(), out png))
+                ClsInitInfo init = new ClsInitInfo();
+                init.clsWebUpload.strNickName = "はさみ";
+                init.clsWebUpload.strEMail = "kami@example.com";
+                init.clsWebUpload.strDelKey = "1234";
+                init.clsWebUpload.strComment = "雪の結晶";
+                string workDir, result = null;
+                using (FormDesigner designer = DesignerTests.Open(4, 1, init, out workDir))
                 {
-                    Ui.Click(form, "grBtnUpload");
-                    Assert.True(received.Wait(10000));
-                    Assert.Contains("No.12", Ui.Get<Label>(form, "lblResult").Text);
+                    // デザイナーのWeb Upは作品をWorkDir/WebWork.pngに書き、アップロード画面をモーダルで開く
+                    Ui.WhileModal(dialog =>
+                    {
+                        Ui.Click(dialog, "grBtnUpload");
+                        result = Ui.Get<Label>(dialog, "lblResult").Text;
+                        dialog.Close();
+                    }, () => Ui.Click(designer, "gradBtnWeb"));
                 }
+                Assert.True(received.Wait(10000));
+                Assert.Contains("No.12", result);
                 string text = Encoding.UTF8.GetString(received.Result);
                 string[][] fields =
                 {
@@ -100,7 +101,7 @@ namespace Kirigami.Tests
                 }
                 Assert.Matches("name=\"?Image\"?; filename=\"?WebWork.png\"?", text);
                 string bytes = BitConverter.ToString(received.Result);
-                Assert.Contains(BitConverter.ToString(png), bytes);
+                Assert.Contains(BitConverter.ToString(File.ReadAllBytes(Path.Combine(workDir, "WebWork.png"))), bytes);
             }
             finally
             {
@@ -112,8 +113,7 @@ namespace Kirigami.Tests
         public void RefusedOrUnreachableUploadShowsTheErrorAndStaysOpen()
         {
             string url = UseFreePort();
-            byte[] png;
-            using (FormWebUpload form = OpenDialog(Ui.NewWorkDir(), out png))
+            using (FormWebUpload form = OpenDialog(Ui.NewWorkDir()))
             {
                 // 受け手がいない
                 Ui.Click(form, "grBtnUpload");
