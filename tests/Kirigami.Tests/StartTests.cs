@@ -59,12 +59,18 @@ namespace Kirigami.Tests
                     Assert.Equal("5", Ui.Get<TextBox>(setting, "tbHoseiA").Text);
                     Assert.Equal("7", Ui.Get<TextBox>(setting, "tbHoseiR").Text);
                     Assert.Equal("はさみ", Ui.Get<TextBox>(setting, "tbNickName").Text);
+                    // 補正値が整数でないOKは知らせるだけで、画面は開いたまま何も書き換えない
+                    Ui.Get<TextBox>(setting, "tbExe").Text = "/usr/bin/gimp";
+                    Ui.Get<TextBox>(setting, "tbHoseiR").Text = "";
+                    Ui.WhileModal(message => { if (message != setting) message.Close(); }, () => Ui.Click(setting, "grBtnOK"));
+                    Assert.True(setting.Visible);
                     Ui.Get<TextBox>(setting, "tbHoseiA").Text = "9";
                     Ui.Get<TextBox>(setting, "tbComment").Text = "消える";
                     Ui.Click(setting, "grBtnCancel");
                 }, () => Ui.Click(second, "grBtnSetting"));
                 ClsInitInfo info = Ui.Get<ClsInitInfoXml>(second, "m_clsInitInfoXml").m_InitInfo;
                 Assert.Equal(5, info.iHoseiA);
+                Assert.Equal("/usr/bin/mtpaint", info.strGaibuExe);
                 Assert.Equal("雪の結晶", info.clsWebUpload.strComment);
             }
         }

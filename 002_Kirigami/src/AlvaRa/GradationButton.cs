@@ -103,7 +103,10 @@ namespace AlvaRa
             newg.FillRectangle(lgb, newg.VisibleClipBounds);
             lgb.Dispose();
             newg.Dispose();
+            // 前のグラデーションは差し替えたあとで破棄する
+            Image oldImage = this.Image;
             this.Image = bmp;
+            if (oldImage != null) { oldImage.Dispose(); }
         }
         #endregion
     }

@@ -136,7 +136,13 @@ namespace AlvaRa
       g.Dispose();
 
       // Assigning Image draws the gradient behind the button text.
+      // 前のグラデーションは差し替えたあとで破棄する
+      Image oldImg = this.Image;
       this.Image = img;
+      if (oldImg != null)
+      {
+        oldImg.Dispose();
+      }
     }
   }
 }

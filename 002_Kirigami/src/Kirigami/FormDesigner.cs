@@ -1143,7 +1143,9 @@ namespace Kirigami
 
 					// スタンプ描画
 					DrawStamp( p, ptSt, ptEd, gfx );
+					p.Dispose();
 				}
+				gfx.Dispose();
 
 			}
 		}
@@ -1369,7 +1371,18 @@ namespace Kirigami
 				DialogResult dr = this.saveFileDialog.ShowDialog();
 				if (dr == DialogResult.OK)
 				{
-					picWork.Image.Save( saveFileDialog.FileName );
+					// ファイルの種類(拡張子)に合う形式で保存する(JPEG,BMPでなければPNG)
+					ImageFormat format = ImageFormat.Png;
+					string strExt = System.IO.Path.GetExtension( saveFileDialog.FileName ).ToLower();
+					if ( strExt == ".jpg" || strExt == ".jpeg" )
+					{
+						format = ImageFormat.Jpeg;
+					}
+					else if ( strExt == ".bmp" )
+					{
+						format = ImageFormat.Bmp;
+					}
+					picWork.Image.Save( saveFileDialog.FileName, format );
 				}
 			}
 		}
@@ -1656,6 +1669,7 @@ namespace Kirigami
 
 			// Web連携ボタンを表示
 			frm.ShowDialog();
+			frm.Dispose();
 
 		}
 	}

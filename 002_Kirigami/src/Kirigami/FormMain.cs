@@ -92,6 +92,7 @@ namespace Kirigami
 
             // 設定された値を反映
             m_clsInitInfoXml.m_InitInfo = formSetting.InitInfo;
+            formSetting.Dispose();
         }
 
 
@@ -242,6 +243,7 @@ namespace Kirigami
 
                 // モーダル画面を開く
                 m_FormDesigner.ShowDialog();
+                m_FormDesigner.Dispose();
             }
             catch (Exception)
             {
@@ -250,6 +252,8 @@ namespace Kirigami
                 {
                     m_clsParamInfo.iErrStatus = 101;
                 }
+                // 画面から開くときは状態を見る者がいないので、失敗を知らせる
+                MessageBox.Show("切り紙画面の起動に失敗しました。");
                 return;
             }
         }
@@ -302,6 +306,7 @@ namespace Kirigami
         {
             FormScale formScale = new FormScale();
             formScale.ShowDialog();
+            formScale.Dispose();
         }
     }
 }

@@ -70,6 +70,8 @@ namespace Kirigami
                 g.DrawRectangle(penDotted,
                     new Rectangle(10, 85, 50, 75));
             }
+            penBlack.Dispose();
+            penDotted.Dispose();
             //続きがあるかどうか設定
             e.HasMorePages = false;
         }

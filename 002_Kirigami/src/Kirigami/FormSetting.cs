@@ -47,11 +47,16 @@ namespace Kirigami
         }
         private void grBtnOK_Click(object sender, EventArgs e)
         {
+            // 補正値が整数でなければ、何も書き換えずに画面を開いたままにする
+            int iHoseiA, iHoseiR;
+            if (!int.TryParse(tbHoseiA.Text, out iHoseiA) || !int.TryParse(tbHoseiR.Text, out iHoseiR))
+            {
+                MessageBox.Show("補正値には整数を入力してください。");
+                return;
+            }
             m_clsInitInfo.strGaibuExe = tbExe.Text;
-            // int.Parse throws on empty or non-integer text; strGaibuExe is already written by
-            // then and the form stays open.
-            m_clsInitInfo.iHoseiA = int.Parse(tbHoseiA.Text);
-            m_clsInitInfo.iHoseiR = int.Parse(tbHoseiR.Text);
+            m_clsInitInfo.iHoseiA = iHoseiA;
+            m_clsInitInfo.iHoseiR = iHoseiR;
 
             m_clsInitInfo.clsWebUpload.strNickName = tbNickName.Text;
             m_clsInitInfo.clsWebUpload.strEMail = tbEMail.Text;
