@@ -58,7 +58,7 @@ namespace Kirigami
             iHoseiR = 0;
             // Elements absent from the XML keep these constructor values after deserialization,
             // because XmlSerializer calls this constructor first.
-            strGaibuExe = @"C:\windows\system32\mspaint.exe";
+            strGaibuExe = AppData.FILENAME_GAIBUEXE;
             clsWebUpload = new ClsWebUpload();
         }
 
@@ -86,7 +86,7 @@ namespace Kirigami
             strCurrentDir = System.IO.Directory.GetCurrentDirectory();
             // The path is fixed from the working directory at construction time; changing the
             // current directory later does not move the file.
-            m_strFileName = System.IO.Path.Combine(strCurrentDir, "Init.xml");
+            m_strFileName = System.IO.Path.Combine(strCurrentDir, AppData.FILENAME_INITINFO);
             m_InitInfo = new ClsInitInfo();
         }
 

@@ -961,7 +961,7 @@ namespace Kirigami
 			// (10, 155) that starts straight up and sweeps m_iArg degrees clockwise. Up-down mode
 			// draws a strip 150 mm tall and 150/m_iDivision wide whose right edge sits at 75 mm;
 			// with 6 divisions it is 25 mm wide starting at 50 mm.
-			if ( this.m_iFoldMode == 0 )
+			if ( this.m_iFoldMode == AppData.PATTERN_MODE_0 )
 			{
 				// グラフィックオブジェクト生成
 				Graphics g = Graphics.FromImage(picWork.Image);
@@ -1018,7 +1018,7 @@ namespace Kirigami
 			this.m_iDivision = iDiv;
 			// m_iArg is recomputed only in rotation mode, so FoldMode must be set before this is
 			// called. 6 gives 60 degrees, and 7 gives 51 by integer division.
-			if ( this.m_iFoldMode == 0 )
+			if ( this.m_iFoldMode == AppData.PATTERN_MODE_0 )
 			{
 				// 回転モード
 				m_iArg = 360 / iDiv;
@@ -1564,7 +1564,7 @@ namespace Kirigami
 			// For the same button, rotation mode prints at half the scale of up-down mode. The 600
 			// pixel image becomes 150, 300 or 600 units square and is drawn 10 units in from the
 			// page corner.
-			if ( m_iFoldMode == 0 )
+			if ( m_iFoldMode == AppData.PATTERN_MODE_0 )
 			{	// 回転モード
 				if ( m_iPrintSize == 0 )
 				{
@@ -1623,7 +1623,7 @@ namespace Kirigami
 			{
 				// 201 means the file named in strReadFile could not be read, and no preview is
 				// attempted.
-				m_clsParamInfo.iErrStatus = 201;
+				m_clsParamInfo.iErrStatus = AppError.ERROR_201;
 				return;
 			}
 
@@ -1642,9 +1642,9 @@ namespace Kirigami
 			{
 				// 202 is written only when no error code is set yet, so a nonzero code recorded
 				// earlier is kept.
-				if ( m_clsParamInfo.iErrStatus == 0 )
+				if ( m_clsParamInfo.iErrStatus == AppError.ERROR_000 )
 				{
-					m_clsParamInfo.iErrStatus = 202;
+					m_clsParamInfo.iErrStatus = AppError.ERROR_202;
 				}
 				return;
 			}

@@ -49,31 +49,31 @@ namespace Kirigami
         {
             // The second argument is the fold mode: 0 for the triangle group, 1 for the square
             // group.
-            ShowFormDesigner(6, 0);
+            ShowFormDesigner(AppData.PATTERN_A_6, AppData.PATTERN_MODE_0);
         }
         private void gradBtn8Div_Click(object sender, EventArgs e)
         {
-            ShowFormDesigner(8, 0);
+            ShowFormDesigner(AppData.PATTERN_A_8, AppData.PATTERN_MODE_0);
         }
         private void gradBtn10Div_Click(object sender, EventArgs e)
         {
-           ShowFormDesigner(10, 0);
+           ShowFormDesigner(AppData.PATTERN_A_10, AppData.PATTERN_MODE_0);
         }
         private void gradBtn3DivR_Click(object sender, EventArgs e)
         {
-            ShowFormDesigner(3, 1);
+            ShowFormDesigner(AppData.PATTERN_R_3, AppData.PATTERN_MODE_1);
         }
         private void gradBtn4DivR_Click(object sender, EventArgs e)
         {
-            ShowFormDesigner(4, 1);
+            ShowFormDesigner(AppData.PATTERN_R_4, AppData.PATTERN_MODE_1);
         }
         private void gradBtn6DivR_Click(object sender, EventArgs e)
         {
-            ShowFormDesigner(6, 1);
+            ShowFormDesigner(AppData.PATTERN_R_6, AppData.PATTERN_MODE_1);
         }
         private void gradBtn8DivR_Click(object sender, EventArgs e)
         {
-            ShowFormDesigner(8, 1);
+            ShowFormDesigner(AppData.PATTERN_R_8, AppData.PATTERN_MODE_1);
         }
 
 
@@ -147,19 +147,19 @@ namespace Kirigami
                 {
                     // Reached when a -p value is not an integer or overflows int. Parsing stops
                     // here and the timer closes the form.
-                    m_clsParamInfo.iErrStatus = 102;
+                    m_clsParamInfo.iErrStatus = AppError.ERROR_102;
                     return;
                 }
 
                 // 入力ファイル名の存在チェック
                 if (m_clsParamInfo.strReadFile == "")
                 {
-                    m_clsParamInfo.iErrStatus = 1;
+                    m_clsParamInfo.iErrStatus = AppError.ERROR_001;
                     return;
                 }
                 else if (!File.Exists(m_clsParamInfo.strReadFile))
                 {
-                    m_clsParamInfo.iErrStatus = 5;
+                    m_clsParamInfo.iErrStatus = AppError.ERROR_005;
                     return;
                 }
 
@@ -167,7 +167,7 @@ namespace Kirigami
                 // 出力ファイル名の存在チェック
                 if (m_clsParamInfo.strWriteFile == "")
                 {
-                    m_clsParamInfo.iErrStatus = 2;
+                    m_clsParamInfo.iErrStatus = AppError.ERROR_002;
                     return;
                 }
 
@@ -175,38 +175,38 @@ namespace Kirigami
                 // are square folds (mode 1). Any other value ends the run with status 3.
                 switch (m_clsParamInfo.iPattern)
                 {
-                    case 6:
-                    case 8:
-                    case 10:
-                        m_clsParamInfo.iFoldMode = 0;
+                    case AppData.PATTERN_A_6:
+                    case AppData.PATTERN_A_8:
+                    case AppData.PATTERN_A_10:
+                        m_clsParamInfo.iFoldMode = AppData.PATTERN_MODE_0;
                         break;
-                    case 23:
-                    case 24:
-                    case 26:
-                    case 28:
-                        m_clsParamInfo.iFoldMode = 1;
+                    case AppData.PATTERN_OFFSET_1 + AppData.PATTERN_R_3:
+                    case AppData.PATTERN_OFFSET_1 + AppData.PATTERN_R_4:
+                    case AppData.PATTERN_OFFSET_1 + AppData.PATTERN_R_6:
+                    case AppData.PATTERN_OFFSET_1 + AppData.PATTERN_R_8:
+                        m_clsParamInfo.iFoldMode = AppData.PATTERN_MODE_1;
                         break;
                     default:
-                        m_clsParamInfo.iErrStatus = 3;
+                        m_clsParamInfo.iErrStatus = AppError.ERROR_003;
                         return;
                 }
 
                 // Square codes carry 20 on top of the division count, so 26 becomes 6 divisions,
                 // the same as the 6-division square button.
-                if (m_clsParamInfo.iPattern >= 20)
+                if (m_clsParamInfo.iPattern >= AppData.PATTERN_OFFSET_1)
                 {
-                    m_clsParamInfo.iPattern -= 20;
+                    m_clsParamInfo.iPattern -= AppData.PATTERN_OFFSET_1;
                 }
                 
 
                 // This is set before the designer is built, so ParamInfo already marks
                 // command-line mode when it is passed on.
-                m_clsParamInfo.iStartMode = 1;
+                m_clsParamInfo.iStartMode = AppData.START_MODE_PARAM;
                 EnableFormDesigner(m_clsParamInfo.iPattern, m_clsParamInfo.iFoldMode);
 
                 // Completion is marked only when no status was recorded, so a failed render closes
                 // with its code instead.
-                if (m_clsParamInfo.iErrStatus == 0)
+                if (m_clsParamInfo.iErrStatus == AppError.ERROR_000)
                 {
                     m_bCreateEnd = true;
                 }
@@ -215,7 +215,7 @@ namespace Kirigami
             }
             else
             {
-                m_clsParamInfo.iStartMode = 0;
+                m_clsParamInfo.iStartMode = AppData.START_MODE_NORMAL;
             }
         }
  
@@ -248,9 +248,9 @@ namespace Kirigami
             catch (Exception)
             {
                 // Any status already recorded is kept; 101 covers only failures with none set.
-                if(m_clsParamInfo.iErrStatus==0)
+                if(m_clsParamInfo.iErrStatus==AppError.ERROR_000)
                 {
-                    m_clsParamInfo.iErrStatus = 101;
+                    m_clsParamInfo.iErrStatus = AppError.ERROR_101;
                 }
                 // 画面から開くときは状態を見る者がいないので、失敗を知らせる
                 MessageBox.Show("切り紙画面の起動に失敗しました。");
@@ -279,9 +279,9 @@ namespace Kirigami
             }
             catch (Exception)
             {
-                if (m_clsParamInfo.iErrStatus == 0)
+                if (m_clsParamInfo.iErrStatus == AppError.ERROR_000)
                 {
-                    m_clsParamInfo.iErrStatus = 101;
+                    m_clsParamInfo.iErrStatus = AppError.ERROR_101;
                 }
                 return;
             }
@@ -291,7 +291,7 @@ namespace Kirigami
         {
             // This is checked every 500 ms. Either a recorded status or a finished render closes
             // the form, which also runs FormClosed.
-            if (m_clsParamInfo.iErrStatus != 0)
+            if (m_clsParamInfo.iErrStatus != AppError.ERROR_000)
             {
                 Close();
             }

@@ -122,7 +122,7 @@ namespace Kirigami
                 g.Clear(Color.White);
                 g.InterpolationMode = InterpolationMode.HighQualityBicubic;
 
-                if (m_iFoldMode == 0)
+                if (m_iFoldMode == AppData.PATTERN_MODE_0)
                 {
                     // 回転モード: 頂点(10,155)mm、半径150mm、真上から時計回りに360/ArgDivision度
                     int iArg = 360 / m_iArgDivision;

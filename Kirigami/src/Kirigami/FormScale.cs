@@ -16,7 +16,7 @@ namespace Kirigami
         public FormScale()
         {
             InitializeComponent();
-            m_iFoldMode = 0;
+            m_iFoldMode = AppData.PATTERN_MODE_0;
         }
 
         private void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
@@ -29,7 +29,7 @@ namespace Kirigami
             // With millimetre units every integer coordinate below is a distance in mm on the
             // page.
             g.PageUnit = GraphicsUnit.Millimeter;
-            if (0 == m_iFoldMode){
+            if (AppData.PATTERN_MODE_0 == m_iFoldMode){
                 // 三角形を作成する場合
                 g.DrawLine(penBlack,
                     new Point(10, 150),

@@ -70,7 +70,7 @@ namespace Kirigami
             {
                 picWork.Image = new Bitmap(img);
             }
-            lblPattern.Text = (m_iFoldMode == 0 ? "三角" : "四角") + " " + m_iDivision + "分割";
+            lblPattern.Text = (m_iFoldMode == AppData.PATTERN_MODE_0 ? "三角" : "四角") + " " + m_iDivision + "分割";
         }
 
         private void grBtnUpload_Click(object sender, EventArgs e)

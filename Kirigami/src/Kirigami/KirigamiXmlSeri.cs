@@ -39,12 +39,12 @@ namespace Kirigami
         //コンストラクタ
         public ClsParamInfo()
         {
-            iStartMode   = 0;
+            iStartMode   = AppData.START_MODE_NORMAL;
             strReadFile  = "";
             strWriteFile = "";
             iPattern     = 0;
-            iFoldMode    = 0;
-            iErrStatus    = 0;
+            iFoldMode    = AppData.PATTERN_MODE_0;
+            iErrStatus    = AppError.ERROR_000;
             // Taken when the object is built, so a later change of current folder does not update
             // it.
             strWorkPath  = Directory.GetCurrentDirectory();
@@ -72,7 +72,7 @@ namespace Kirigami
         {
             string path = Directory.GetCurrentDirectory();
             // The path is fixed at construction, e.g. C:\Tool gives C:\Tool\Param.xml.
-            m_strFileName = Path.Combine(path, "Param.xml");
+            m_strFileName = Path.Combine(path, AppData.FILENAME_PARAMINFO);
             m_ParamInfo = new ClsParamInfo();
         }
 
