@@ -38,13 +38,13 @@ namespace Kirigami.Tests
         {
             // 画面のメッセージループと同じく、動くたびに絵を再描画させる(ドラッグ中の再描画は止まらないのでDoEventsは使わない)
             PictureBox pic = Ui.Get<PictureBox>(designer, "picWork");
-            Ui.Call(designer, "picAngle_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
+            Ui.Call(designer, "picWork_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
             for (int i = 1; i <= 10; i++)
             {
-                Ui.Call(designer, "picAngle_MouseMove", null, new MouseEventArgs(MouseButtons.Left, 0, x1 + (x2 - x1) * i / 10, y1 + (y2 - y1) * i / 10, 0));
+                Ui.Call(designer, "picWork_MouseMove", null, new MouseEventArgs(MouseButtons.Left, 0, x1 + (x2 - x1) * i / 10, y1 + (y2 - y1) * i / 10, 0));
                 pic.Update();
             }
-            Ui.Call(designer, "picAngle_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, x2, y2, 0));
+            Ui.Call(designer, "picWork_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, x2, y2, 0));
             Application.DoEvents();
         }
 

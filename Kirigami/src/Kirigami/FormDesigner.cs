@@ -74,8 +74,8 @@ namespace Kirigami
 		/// True only between a left-button MouseDown and the next MouseUp of any button; while
 		/// false, MouseMove records nothing.
 		/// </summary>
-		private bool			m_blocking;
-		private data			m_pos;
+		private bool			m_bDrawing;
+		private DrawData		m_pos;
 		private ArrayList		m_arData;
 
 		private Pen				m_Pen;
@@ -94,13 +94,13 @@ namespace Kirigami
 		private int				m_iPrintSize;	// プリントサイズ
 
 		/// <summary>
-		/// One recorded segment in picture-box pixels; in this form iDrowMode and iPenColor are
+		/// One recorded segment in picture-box pixels; in this form iDrawMode and iPenColor are
 		/// always set to 0.
 		/// </summary>
 		[System.Serializable]
-		private struct data
+		private struct DrawData
 		{
-			public int	iDrowMode;
+			public int	iDrawMode;
 			public int	isttX;
 			public int	isttY;
 			public int	iendX;
@@ -109,9 +109,9 @@ namespace Kirigami
 			public int	iPenColor;
 			public int	iPenWidth;
 
-			public data( data pos )
+			public DrawData( DrawData pos )
 			{
-				this.iDrowMode	= pos.iDrowMode;
+				this.iDrawMode	= pos.iDrawMode;
 				this.isttX		= pos.isttX;
 				this.isttY		= pos.isttY;
 				this.iendX		= pos.iendX;
@@ -201,10 +201,10 @@ namespace Kirigami
 			this.picWork.Size = new System.Drawing.Size(600, 600);
 			this.picWork.TabIndex = 0;
 			this.picWork.TabStop = false;
-			this.picWork.MouseMove += new System.Windows.Forms.MouseEventHandler(this.picAngle_MouseMove);
-			this.picWork.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picAngle_MouseDown);
-			this.picWork.Paint += new System.Windows.Forms.PaintEventHandler(this.picAngle_Paint);
-			this.picWork.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picAngle_MouseUp);
+			this.picWork.MouseMove += new System.Windows.Forms.MouseEventHandler(this.picWork_MouseMove);
+			this.picWork.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picWork_MouseDown);
+			this.picWork.Paint += new System.Windows.Forms.PaintEventHandler(this.picWork_Paint);
+			this.picWork.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picWork_MouseUp);
 			// 
 			// openFileDialog
 			// 
@@ -887,7 +887,7 @@ namespace Kirigami
 			//
 			InitializeComponent();
 
-			this.m_pos = new data();
+			this.m_pos = new DrawData();
 			this.m_arData = new ArrayList(); 
 			this.m_formPre = null;
 
@@ -1040,7 +1040,7 @@ namespace Kirigami
 		/// <summary>
 		/// MouseDownイベント
 		/// </summary>
-		private void picAngle_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void picWork_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			if (e.Button == System.Windows.Forms.MouseButtons.Left)
 			{
@@ -1052,27 +1052,27 @@ namespace Kirigami
 				m_pos.iPenColor = 0;
 				m_pos.iPenWidth = m_PenWidth;
 
-				m_blocking = true;
+				m_bDrawing = true;
 			}
 		}
 
 		/// <summary>
 		/// MouseMoveイベント
 		/// </summary>
-		private void picAngle_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void picWork_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			if (m_blocking == false)
+			if (m_bDrawing == false)
 			{
 				return;
 			}
 
-			m_pos.iDrowMode = 0;
+			m_pos.iDrawMode = 0;
 			m_pos.iendX = e.X;
 			m_pos.iendY = e.Y;
 			// Each move stores one short segment from the previous pointer position to the current
 			// one, then makes the current position the next start, so a drag becomes a chain of
 			// segments.
-			m_arData.Add (new data(m_pos));
+			m_arData.Add (new DrawData(m_pos));
 			m_pos.isttX = e.X;
 			m_pos.isttY = e.Y;
 			this.Refresh();
@@ -1081,14 +1081,14 @@ namespace Kirigami
 		/// <summary>
 		/// MouseUpイベント
 		/// </summary>
-		private void picAngle_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void picWork_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			if (m_blocking == false)
+			if (m_bDrawing == false)
 			{
 				return;
 			}
 
-			m_blocking = false;
+			m_bDrawing = false;
 
 			// MouseDown zeroes the end point and only MouseMove sets it. So both still being zero
 			// means a click without a drag, and such a click adds no entry, writes no snapshot and
@@ -1101,7 +1101,7 @@ namespace Kirigami
 			// After the last move the start and end both hold the final pointer position. This
 			// entry is therefore a zero-length line, or one more shape stamped at the release
 			// point.
-			m_arData.Add (new data(m_pos));
+			m_arData.Add (new DrawData(m_pos));
 			this.Refresh();
 
 			// ビットマップに保存
@@ -1117,11 +1117,11 @@ namespace Kirigami
 		}
 		#endregion
 
-		#region picAngle_Paintイベント
+		#region picWork_Paintイベント
 		/// <summary>
-		/// picAngle_Paintイベント
+		/// picWork_Paintイベント
 		/// </summary>
-		private void picAngle_Paint(object sender, PaintEventArgs e)
+		private void picWork_Paint(object sender, PaintEventArgs e)
 		{
 			// 加筆スタンプの描画
 			if ( picWork.Image != null )
@@ -1135,7 +1135,7 @@ namespace Kirigami
 				for (i=0; i < m_arData.Count; i++)
 				{
 					// ペン作成
-					data d = (data)m_arData[i];
+					DrawData d = (DrawData)m_arData[i];
 					// 始点終点設定
 					Point ptSt = new Point( d.isttX, d.isttY);
 					Point ptEd = new Point( d.iendX, d.iendY);
@@ -1181,8 +1181,8 @@ namespace Kirigami
 				PointF ptf0 = new PointF( pt1.X, (float)(pt1.Y - m_PenWidth/1.732) );
 				PointF ptf1 = new PointF( pt1.X - (m_PenWidth/2), (float)(pt1.Y + m_PenWidth/2/1.732) );
 				PointF ptf2 = new PointF( pt1.X + (m_PenWidth/2), (float)(pt1.Y + m_PenWidth/2/1.732) );
-				PointF[] ptf3 = {ptf0,ptf1,ptf2};
-				gfx.FillPolygon( myPen.Brush, ptf3);
+				PointF[] ptfTriangle = {ptf0,ptf1,ptf2};
+				gfx.FillPolygon( myPen.Brush, ptfTriangle);
 			}
 			else if (m_PenMode == 3 ) //	3:四角
 			{
