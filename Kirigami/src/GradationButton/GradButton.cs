@@ -34,7 +34,7 @@ namespace GradationButton
             btnGrad = new Button();
             this.SuspendLayout();
             //btnGrad
-            btnGrad.Anchor = (AnchorStyles)((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left | AnchorStyles.Right);
+            btnGrad.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             btnGrad.Location = new Point(0, 0);
             btnGrad.Name = "btnGrad";
             btnGrad.Size = new Size(150, 50);

@@ -1586,8 +1586,6 @@ namespace Kirigami
 					iRatio = 1;		// 縦横1倍
 				}
 			}
-			// インクの作成			
-			Pen blackPen = new Pen(Color.Black, 1);
 			// 描画先指定
 			Graphics	gfx = e.Graphics;
 			// The page is drawn from the file saved in gradBtnPrint_Click, so that save must

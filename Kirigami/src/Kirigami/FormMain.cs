@@ -114,15 +114,12 @@ namespace Kirigami
                 StatusTimer.Enabled = true;
                 try
                 {
-                    string argString = "";
                     // GetCommandLineArgs puts the executable path at index 0. Stopping one short
                     // of the end ignores a flag given as the last argument, and keeps the i++
                     // after a flag inside the array.
                     for (int i = 0; i < param.Length - 1; i++)
                     {
-                        argString = param[i];
-
-                        switch (argString)
+                        switch (param[i])
                         {
                             case "-i":
                                 i++;
